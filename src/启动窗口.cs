@@ -21,7 +21,7 @@ namespace 通用
         private string[] urlsz = null;
         private string[] picurls = null;
 
-        string banben = "3.20";
+        internal string banben = "3.20";
 
 
         string title = string.Empty;
@@ -188,7 +188,7 @@ namespace 通用
 
         public static string 格式化代码(string srcText)
         {
-            srcText = fun.格式化html(srcText);
+            srcText = 格式化html(srcText);
 
 
 

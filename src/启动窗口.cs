@@ -699,12 +699,12 @@ namespace 通用
 
             string url1 = urlsz[r];
 
-            r = fun.GetRandNum(0, urlsz.Length - 2);
+            r = fun.GetRandNum(0, urlsz.Length - 1);
             string url2 = urlsz[r];
 
             while (url1 == url2)
             {
-                r = fun.GetRandNum(0, urlsz.Length - 2);
+                r = fun.GetRandNum(0, urlsz.Length - 1);
                 url2 = urlsz[r];
             }
 

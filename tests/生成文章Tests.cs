@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -68,6 +69,22 @@ namespace 通用.Tests
                 Assert.Equal(2, 新请求.Length);
                 Assert.All(新请求, r => Assert.Contains(链接, l => r == "/" + new System.Uri(l).Host + new System.Uri(l).PathAndQuery));
                 检查合成文章(窗口, 字段<TextBox>(窗口, "textBox_内容").Text);
+            });
+        }
+
+        [Fact]
+        public void 只有两个链接也能合成()
+        {
+            在窗口中(窗口 =>
+            {
+                不要伪原创(窗口);
+                typeof(启动窗口).GetField("urlsz", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(窗口, new[] { "https://baijiahao.baidu.com/s?id=1", "https://baijiahao.baidu.com/s?id=2", "" });
+                for (int i = 0; i < 4; i++)
+                {
+                    窗口.zhanxian();
+                    Assert.Contains(字段<TextBox>(窗口, "textBox_标题").Text, new[] { "标题1,标题2", "标题2,标题1" });
+                }
             });
         }
 

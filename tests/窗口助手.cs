@@ -53,7 +53,7 @@ namespace 通用.Tests
             界面线程.Start();
         }
 
-        public static string 文章(int 编号) => "<html><head><title>标题" + 编号 + "</title></head><body><div data-testid=\"article\">"
+        private static string 文章(int 编号) => "<html><head><title>标题" + 编号 + "</title></head><body><div data-testid=\"article\">"
             + "<p>作者" + 编号 + "</p><p>发布于今天</p><p>正文" + 编号 + "：我们非常需要好方法。</p>"
             + "<img src=\"" + 网页源 + "img/" + 编号 + ".jpg\"><p>结尾" + 编号 + "</p><span>举报/反馈</span></div></body></html>";
 

@@ -260,6 +260,8 @@ namespace 通用
         private void button_启动_Click(object sender, EventArgs e)
         {
             检测webview();
+            if (IsDisposed)
+                return;
 
             if (button_启动.Text == "重新生成")
             {
@@ -363,7 +365,7 @@ namespace 通用
                     }
 
                 }
-                urlsz = fun.分割文本(url, "|");
+                urlsz = fun.分割文本(url, "|").Distinct().ToArray();
 
                 if (urlsz.Length > 2)
                 {
@@ -459,7 +461,7 @@ namespace 通用
                     }
 
                 }
-                urlsz = fun.分割文本(url, "|");
+                urlsz = fun.分割文本(url, "|").Distinct().ToArray();
 
                 if (urlsz.Length > 2)
                 {
@@ -524,7 +526,7 @@ namespace 通用
                     string s2 = string.Empty;
 
                     i = x * 10;
-                    dqurl = "https://www.baidu.com/s?wd=site%3Abaijiahao.baidu.com " + key + "&tn=98010089_dg&ch=11&pn=" + i.ToString();
+                    dqurl = "https://www.baidu.com/s?wd=site%3Abaijiahao.baidu.com " + UrlEncode(key) + "&tn=98010089_dg&ch=11&pn=" + i.ToString();
 
                     hstr = HtmlDiscode(web_get(dqurl)).Replace("\"", "'");
 
@@ -567,7 +569,7 @@ namespace 通用
                     }
 
                 }
-                urlsz = fun.分割文本(url, "|");
+                urlsz = fun.分割文本(url, "|").Distinct().ToArray();
 
                 if (urlsz.Length > 2)
                 {
@@ -679,7 +681,7 @@ namespace 通用
             return sUrlList;
         }
 
-        public void zhanxian()
+        public void zhanxian(bool 是否重试 = false)
         {
             webBrowser_main.Visible = false;
 
@@ -827,19 +829,19 @@ namespace 通用
 
             }
 
-            if (fun.删全部空(textBox_内容.Text) == string.Empty)
+            if (!是否重试 && fun.删全部空(textBox_内容.Text) == string.Empty)
             {
-                zhanxian();
+                zhanxian(true);
             }
 
 
-            if (fun.删全部空(textBox_内容.Text) == string.Empty)
+            if (!是否重试 && fun.删全部空(textBox_内容.Text) == string.Empty)
             {
-                zhanxian();
+                zhanxian(true);
             }
-            if (fun.删全部空(textBox_内容.Text) == string.Empty)
+            if (!是否重试 && fun.删全部空(textBox_内容.Text) == string.Empty)
             {
-                zhanxian();
+                zhanxian(true);
             }
 
             webBrowser_main.Visible = false;
@@ -979,18 +981,20 @@ namespace 通用
                 if (picurls.Length != 0)
                 {
                     int w = 0;
+                    int 失败 = 0;
 
                     int j = picurls.Length;
                     foreach (var item in picurls)
                     {
                         w = w + 1;
                         Application.DoEvents();
-                        DownPic(item, fun.qu_mulu() + "文章缓存\\" + name + "\\" + Guid.NewGuid().ToString() + ".jpg");
+                        if (!DownPic(item, fun.qu_mulu() + "文章缓存\\" + name + "\\" + Guid.NewGuid().ToString() + ".jpg"))
+                            失败 = 失败 + 1;
                         Application.DoEvents();
                         button_匹配图片.Text = "进度:" + w.ToString() + "/" + j.ToString();
                     }
 
-                    if (MessageBox.Show("图片已为您下载到本地！\r\n是否需要打开图片所在的文件夹！", "提示！", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    if (MessageBox.Show((失败 == 0 ? "图片已为您下载到本地！" : 失败.ToString() + "张图片下载失败，其余图片已为您下载到本地！") + "\r\n是否需要打开图片所在的文件夹！", "提示！", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         fun.open_ml(fun.qu_mulu() + "文章缓存\\" + name);
                     }
@@ -1013,13 +1017,16 @@ namespace 通用
         public static bool DownPic(String PicSourceUrl, String filePath)
         {
 
-            WebResponse response = WebRequest.Create(PicSourceUrl).GetResponse();
-            Stream stream = response.GetResponseStream();
+            WebResponse response = null;
+            Stream stream = null;
 
-            FileStream fs = new FileStream(filePath, FileMode.OpenOrCreate, FileAccess.Write);
+            FileStream fs = null;
 
             try
             {
+                response = WebRequest.Create(PicSourceUrl).GetResponse();
+                stream = response.GetResponseStream();
+                fs = new FileStream(filePath, FileMode.OpenOrCreate, FileAccess.Write);
                 byte[] bArr = new byte[512];
                 int size = stream.Read(bArr, 0, (int)bArr.Length);
                 while (size > 0)
@@ -1229,7 +1236,7 @@ namespace 通用
 
             while (fun.删全部空(qsz) == string.Empty)
             {
-                int 平台2 = int.Parse(fun.HttpGet("http://203.0.113.10:8835/wycpd/?mark=pc", "u"));
+                int.TryParse(fun.HttpGet("http://203.0.113.10:8835/wycpd/?mark=pc", "u"), out int 平台2);
                 qsz = 单机伪原创(内容, 平台2);
             }
 

@@ -49,6 +49,12 @@ namespace 通用.Tests
                 调用(窗口, 数据源);
                 Assert.Contains(对话框, d => d.Contains("请输入关键词以后再生成文章！"));
                 Assert.Equal(已有请求, 取请求().Length);
+
+                // 每页都是同一篇文章：凑不出两篇不同的，只提示来源太少
+                typeof(启动窗口).GetField("url", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(窗口, string.Empty); // 像点“生成”那样清空链接
+                字段<TextBox>(窗口, "textBox_关键词").Text = "同一篇";
+                调用(窗口, 数据源);
+                Assert.Equal(2, 对话框.Count);
             });
         }
 
@@ -113,6 +119,12 @@ namespace 通用.Tests
                 string[] 应有 = 字段<string[]>(窗口, "picurls").Select(u => "图片" + new System.Uri(u).AbsolutePath).OrderBy(t => t).ToArray();
                 Assert.Equal(2, 应有.Length);
                 Assert.Equal(应有, 图片);
+
+                // 下载不了的图片不打断其余的图片
+                typeof(启动窗口).GetField("picurls", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(窗口, new[] { "img/9.jpg", 网页源 + "img/8.jpg" });
+                点击(窗口, "button_匹配图片_Click");
+                Assert.Contains("图片/img/8.jpg", Directory.GetFiles(文件夹, "*.jpg").Select(File.ReadAllText));
             });
         }
 
@@ -136,6 +148,15 @@ namespace 通用.Tests
                 Assert.StartsWith("本文原创度为" + (fun.levenshtein(改写前, 内容) * 100).ToString("#0") + "%", 原创度.Text);
                 Assert.Equal(System.Drawing.Color.FromArgb(244, 71, 83), 原创度.BackColor);
             });
+
+            // 伪原创服务器连不上时，只重试三次就停下
+            在窗口中(窗口 =>
+            {
+                字段<TextBox>(窗口, "textBox_关键词").Text = "方法";
+                窗口.caiji();
+                Assert.Equal(string.Empty, 字段<TextBox>(窗口, "textBox_内容").Text);
+                Assert.Equal(8, 取请求().Count(r => r.StartsWith("/baijiahao.baidu.com/s")));
+            }, 服务器在线: false);
         }
     }
 }

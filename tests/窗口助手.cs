@@ -62,7 +62,7 @@ namespace 通用.Tests
             string 路径 = 请求.Url.AbsolutePath;
             Match 页码 = Regex.Match(请求.RawUrl, @"[?&](?:pn|first)=(\d+)");
             int 首篇 = (页码.Success ? Math.Min(int.Parse(页码.Groups[1].Value) / 10, 1) : 0) * 3 + 1;
-            IEnumerable<int> 本页 = Enumerable.Range(首篇, 3);
+            IEnumerable<int> 本页 = Uri.UnescapeDataString(请求.RawUrl).Contains("同一篇") ? Enumerable.Repeat(1, 3) : Enumerable.Range(首篇, 3);
             string 文章地址 = "https://baijiahao.baidu.com/s?id=";
             string 结果;
             if (路径 == "/www.baidu.com/s")

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -51,7 +50,7 @@ namespace 通用.Tests
                 Assert.Equal(已有请求, 取请求().Length);
 
                 // 每页都是同一篇文章：凑不出两篇不同的，只提示来源太少
-                typeof(启动窗口).GetField("url", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(窗口, string.Empty); // 像点“生成”那样清空链接
+                设字段(窗口, "url", string.Empty); // 像点“生成”那样清空链接
                 字段<TextBox>(窗口, "textBox_关键词").Text = "同一篇";
                 调用(窗口, 数据源);
                 Assert.Equal(2, 对话框.Count);
@@ -84,8 +83,7 @@ namespace 通用.Tests
             在窗口中(窗口 =>
             {
                 不要伪原创(窗口);
-                typeof(启动窗口).GetField("urlsz", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .SetValue(窗口, new[] { "https://baijiahao.baidu.com/s?id=1", "https://baijiahao.baidu.com/s?id=2", "" });
+                设字段(窗口, "urlsz", new[] { "https://baijiahao.baidu.com/s?id=1", "https://baijiahao.baidu.com/s?id=2", "" });
                 for (int i = 0; i < 4; i++)
                 {
                     窗口.zhanxian();
@@ -121,8 +119,7 @@ namespace 通用.Tests
                 Assert.Equal(应有, 图片);
 
                 // 下载不了的图片不打断其余的图片
-                typeof(启动窗口).GetField("picurls", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .SetValue(窗口, new[] { "img/9.jpg", 网页源 + "img/8.jpg" });
+                设字段(窗口, "picurls", new[] { "img/9.jpg", 网页源 + "img/8.jpg" });
                 点击(窗口, "button_匹配图片_Click");
                 Assert.Contains("图片/img/8.jpg", Directory.GetFiles(文件夹, "*.jpg").Select(File.ReadAllText));
             });

@@ -146,6 +146,9 @@ namespace 通用.Tests
         public static T 字段<T>(object 对象, string 名) =>
             (T)对象.GetType().GetField(名, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(对象);
 
+        public static void 设字段(object 对象, string 名, object 值) =>
+            对象.GetType().GetField(名, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).SetValue(对象, 值);
+
         public static object 调用(object 对象, string 名, params object[] 参数) =>
             对象.GetType().GetMethod(名, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(对象, 参数);
 

@@ -114,7 +114,7 @@ namespace 通用
             this.label_联系我们.Size = new System.Drawing.Size(65, 20);
             this.label_联系我们.TabIndex = 4;
             this.label_联系我们.Text = "联系我们";
-            this.label_联系我们.Click += new System.EventHandler(this.label1_Click);
+            this.label_联系我们.Click += new System.EventHandler(this.label_联系我们_Click);
             this.label_联系我们.MouseEnter += new System.EventHandler(this.label_联系我们_MouseEnter);
             this.label_联系我们.MouseLeave += new System.EventHandler(this.label_联系我们_MouseLeave);
             // 
@@ -513,7 +513,7 @@ namespace 通用
             this.Name = "启动窗口";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "文章生成器";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.启动窗口_Load);
             this.Shown += new System.EventHandler(this.启动窗口_Shown);
             this.panel_title.ResumeLayout(false);
             this.panel_title.PerformLayout();

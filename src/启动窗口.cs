@@ -69,7 +69,7 @@ namespace 通用
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void 启动窗口_Load(object sender, EventArgs e)
         {
             web_type.SetIE("标准ie11");
             fun.软件初始化(this);
@@ -119,7 +119,7 @@ namespace 通用
             pictureBox_close.BackColor = Color.FromArgb(54, 108, 179);
         }
 
-        private void label1_Click(object sender, EventArgs e)
+        private void label_联系我们_Click(object sender, EventArgs e)
         {
 
             MessageBox.Show(wx.main(), "联系我们！");

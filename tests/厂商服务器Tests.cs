@@ -63,7 +63,7 @@ namespace 通用.Tests
         {
             在窗口中(窗口 =>
             {
-                点击(窗口, "label1_Click");
+                点击(窗口, "label_联系我们_Click");
                 string 回答 = Assert.Single(对话框);
                 Assert.StartsWith("联系我们！|", 回答);
                 Assert.Contains(联系方式, 回答);

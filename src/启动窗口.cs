@@ -168,9 +168,9 @@ namespace 通用
             MessageBox.Show("下面是使用说明\r\n\r\n一、第一步要点击生成！", "使用说明！");
         }
 
-        public static void WaitTime(int milliSecond)
+        public static void WaitTime(int second)
         {
-            milliSecond = milliSecond * 1000;
+            int milliSecond = second * 1000;
             int tick = Environment.TickCount;
             while (Math.Abs(Environment.TickCount - tick) < milliSecond)
             {

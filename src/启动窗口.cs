@@ -331,11 +331,11 @@ namespace 通用
 
                     hstr = HtmlDiscode(web_get(dqurl)).ToLower().Replace("\"", "'");
 
-                    string[] dssts = fun.取中间_批量(hstr, ",'mu':'", "&");
+                    string[] urlsts = fun.取中间_批量(hstr, ",'mu':'", "&");
 
                     string[] titlests = fun.取中间_批量(hstr, "class='c-title-text'>", "</span></h3>");
 
-                    foreach (var item in dssts)
+                    foreach (var item in urlsts)
                     {
                         if (fun.寻找文本(item, "baijiahao.baidu.com"))
                         {
@@ -428,11 +428,11 @@ namespace 通用
                     hstr = HtmlDiscode(web_get(dqurl)).ToLower().Replace("\"", "'");
 
 
-                    string[] ddd = fun.取中间_批量(fun.取中间(hstr, "<mainaria-label='搜索结果'>", "</strong>的相关搜索</h2>"), "<atarget='_blank'href='", "</a></h2>");
+                    string[] linksts = fun.取中间_批量(fun.取中间(hstr, "<mainaria-label='搜索结果'>", "</strong>的相关搜索</h2>"), "<atarget='_blank'href='", "</a></h2>");
 
 
 
-                    foreach (var item in ddd)
+                    foreach (var item in linksts)
                     {
                         if (fun.寻找文本(item, "baijiahao.baidu.com"))
                         {
@@ -531,11 +531,11 @@ namespace 通用
                     hstr = HtmlDiscode(web_get(dqurl)).Replace("\"", "'");
 
 
-                    string[] ddd = fun.取中间_批量(hstr, "data-tools='{'title':'", "'}'");
+                    string[] titlests = fun.取中间_批量(hstr, "data-tools='{'title':'", "'}'");
 
-                    string[] dddsts = fun.取中间_批量(hstr, "se_com_default'mu='", "&");
+                    string[] urlsts = fun.取中间_批量(hstr, "se_com_default'mu='", "&");
 
-                    foreach (var item in ddd)
+                    foreach (var item in titlests)
                     {
                         if (fun.寻找文本(item, "link?url="))
                         {
@@ -545,7 +545,7 @@ namespace 通用
 
                     }
 
-                    foreach (var item in dddsts)
+                    foreach (var item in urlsts)
                     {
                         if (item != string.Empty)
                         {
@@ -604,10 +604,10 @@ namespace 通用
 
             string 源码dm = webBrowser_main.DocumentText;
 
-            bool xydxy = 源码dm.IndexOf("百度安全验证", StringComparison.OrdinalIgnoreCase) >= 0;
+            bool 有安全验证 = 源码dm.IndexOf("百度安全验证", StringComparison.OrdinalIgnoreCase) >= 0;
 
             int jishu = 0;
-            while (xydxy == true)
+            while (有安全验证)
             {
                 webBrowser_main.Visible = true;
 
@@ -641,7 +641,7 @@ namespace 通用
 
                 源码dm = webBrowser_main.DocumentText;
 
-                xydxy = 源码dm.IndexOf("百度安全验证", StringComparison.OrdinalIgnoreCase) >= 0;
+                有安全验证 = 源码dm.IndexOf("百度安全验证", StringComparison.OrdinalIgnoreCase) >= 0;
             }
 
             webBrowser_main.Visible = false;
@@ -710,7 +710,7 @@ namespace 通用
                 url2 = urlsz[r];
             }
 
-            HtmlToText gsss = new HtmlToText();
+            HtmlToText 转换 = new HtmlToText();
 
             string tagcode1 = web_get(url1);
             string tagcode2 = web_get(url2);
@@ -742,8 +742,8 @@ namespace 通用
 
 
 
-            str1 = gsss.Convert(str1);
-            str2 = gsss.Convert(str2);
+            str1 = 转换.Convert(str1);
+            str2 = 转换.Convert(str2);
 
             string[] sz1 = fun.分割文本(str1, "\r\n");
             str1 = string.Empty;
@@ -767,8 +767,8 @@ namespace 通用
                 }
             }
 
-            string str_lessrs = title1 + "," + title2;
-            string 主 = str_lessrs + "\r\n" + str1 + "\r\n" + str2;
+            string 合并标题 = title1 + "," + title2;
+            string 主 = 合并标题 + "\r\n" + str1 + "\r\n" + str2;
 
             textBox_内容.AppendText("\r\n正在伪原创文章,请稍等......");
 
@@ -819,7 +819,7 @@ namespace 通用
             {
                 textBox_内容.Text = 主;
 
-                textBox_标题.Text = str_lessrs;
+                textBox_标题.Text = 合并标题;
             }
 
 
@@ -1704,7 +1704,7 @@ namespace 通用
             return rtn;
 
         }
-        private string 把锁死添加进文章(string nr, string 锁词位置参数)
+        private string 把锁词添加进文章(string nr, string 锁词位置参数)
         {
             if (锁词位置参数 == string.Empty)
             {
@@ -1727,27 +1727,27 @@ namespace 通用
                 if (rts[ji2] == string.Empty)
                     continue;
 
-                string str000 = string.Empty;
+                string 锁词 = string.Empty;
                 foreach (var item2 in ss)
                 {
                     if (item2 == string.Empty)
                         continue;
-                    string[] rrt = fun.分割文本(item2, "|");
+                    string[] 锁词和行号 = fun.分割文本(item2, "|");
 
-                    if (rrt[1] != string.Empty && rrt[1] == ji2.ToString())
+                    if (锁词和行号[1] != string.Empty && 锁词和行号[1] == ji2.ToString())
                     {
 
-                        str000 = rrt[0];
+                        锁词 = 锁词和行号[0];
 
                         break;
                     }
 
                 }
 
-                if (str000 != string.Empty)
+                if (锁词 != string.Empty)
                 {
 
-                    nr = nr + rts[ji2] + str000;
+                    nr = nr + rts[ji2] + 锁词;
                 }
                 else
                 {

@@ -361,7 +361,7 @@ namespace 通用
                     {
                         old = s;
                         s = string.Empty;
-                        textBox_内容.AppendText("数据加载进度：" + (((decimal)(x + 1) * 100) / (decimal)zong).ToString() + "%\r\n");
+                        textBox_内容.AppendText("数据加载进度：" + (((decimal)(x + 1) * 100) / zong).ToString() + "%\r\n");
                     }
 
                 }
@@ -457,7 +457,7 @@ namespace 通用
                     {
                         old = s2;
                         s2 = string.Empty;
-                        textBox_内容.AppendText("数据加载进度：" + (((decimal)(x + 1) * 100) / (decimal)zong).ToString() + "%\r\n");
+                        textBox_内容.AppendText("数据加载进度：" + (((decimal)(x + 1) * 100) / zong).ToString() + "%\r\n");
                     }
 
                 }
@@ -565,7 +565,7 @@ namespace 通用
                         old = s2;
                         s2 = string.Empty;
 
-                        textBox_内容.AppendText("数据加载进度：" + (((decimal)(x + 1) * 100) / (decimal)zong).ToString() + "%\r\n");
+                        textBox_内容.AppendText("数据加载进度：" + (((decimal)(x + 1) * 100) / zong).ToString() + "%\r\n");
                     }
 
                 }
@@ -595,7 +595,7 @@ namespace 通用
         {
             webBrowser_main.Navigate(dqurl);
             int tmp = 60;
-            while ((int)webBrowser_main.ReadyState < (int)WebBrowserReadyState.Complete)
+            while (webBrowser_main.ReadyState < WebBrowserReadyState.Complete)
             {
                 if (tmp-- <= 0) break;
                 Application.DoEvents();
@@ -614,7 +614,7 @@ namespace 通用
                 if (jishu == 0)
                 {
 
-                    label2.Text = int.Parse("300").ToString() + "秒";
+                    label2.Text = "300秒";
                 }
                 WaitTime(1);
 
@@ -629,7 +629,7 @@ namespace 通用
                 {
                     webBrowser_main.Navigate(dqurl);
                     int tmp2 = 60;
-                    while ((int)webBrowser_main.ReadyState < (int)WebBrowserReadyState.Complete)
+                    while (webBrowser_main.ReadyState < WebBrowserReadyState.Complete)
                     {
                         if (tmp2-- <= 0) break;
                         Application.DoEvents();
@@ -695,8 +695,6 @@ namespace 通用
 
 
 
-            string key = textBox_关键词.Text;
-            string dqurl = string.Empty;
             int r = fun.GetRandNum(0, urlsz.Length - 1);
 
             string url1 = urlsz[r];
@@ -791,7 +789,6 @@ namespace 通用
                 主 = 主.Replace("\n", "\r\n");
 
                 string title_ls = fun.取左边(主, "\r\n");
-                主.Replace("||||||||||", string.Empty);
 
 
                 textBox_内容.Text = 主.Replace("||||||||||", string.Empty);
@@ -802,7 +799,7 @@ namespace 通用
 
                 float 原创度评分 = fun.levenshtein(主2, 主) * 100;
 
-                toolStripStatusLabel_原创度展示.Text = "本文原创度为" + (fun.levenshtein(主2, 主) * 100).ToString("#0") + "% (建议使用原创度40%以上的文章！)【点我可查看本文伪原创前的内容】";
+                toolStripStatusLabel_原创度展示.Text = "本文原创度为" + 原创度评分.ToString("#0") + "% (建议使用原创度40%以上的文章！)【点我可查看本文伪原创前的内容】";
 
                 if (原创度评分 < 40)
                 {
@@ -1028,11 +1025,11 @@ namespace 通用
                 stream = response.GetResponseStream();
                 fs = new FileStream(filePath, FileMode.OpenOrCreate, FileAccess.Write);
                 byte[] bArr = new byte[512];
-                int size = stream.Read(bArr, 0, (int)bArr.Length);
+                int size = stream.Read(bArr, 0, bArr.Length);
                 while (size > 0)
                 {
                     fs.Write(bArr, 0, size);
-                    size = stream.Read(bArr, 0, (int)bArr.Length);
+                    size = stream.Read(bArr, 0, bArr.Length);
                 }
                 fs.Close();
                 fs.Dispose();
@@ -1093,7 +1090,6 @@ namespace 通用
         {
             htmlstr = "空";
 
-            string dm = string.Empty;
 
             webView_main.Source = new Uri(url);
 
@@ -1135,7 +1131,6 @@ namespace 通用
         private string 单机伪原创(string 内容, int 平台)
         {
 
-            HtmlToText 转换 = new HtmlToText();
 
             
             if (平台 == 0)
@@ -1162,7 +1157,6 @@ namespace 通用
             }
 
                 string qsz = string.Empty;
-            string 英文 = string.Empty;
             string 中文 = string.Empty;
             string[] zw = null;
             string[] yw = null;
@@ -1204,7 +1198,7 @@ namespace 通用
             {
 
                 jdanum = jdanum + 1;
-                decimal jindu = (decimal)jdanum / (decimal)zw.Length;
+                decimal jindu = (decimal)jdanum / zw.Length;
 
                 textBox_内容.AppendText("文章解析进度：" + jindu.ToString("0%") + "\r\n");
 
@@ -1224,7 +1218,7 @@ namespace 通用
             {
 
                 jdanum = jdanum + 1;
-                decimal jindu = (decimal)jdanum / (decimal)yw.Length;
+                decimal jindu = (decimal)jdanum / yw.Length;
 
                 textBox_内容.AppendText("文章修改进度：" + jindu.ToString("0%") + "\r\n");
 
@@ -1266,11 +1260,9 @@ namespace 通用
             string dqurl = string.Empty;
 
             string out_content = string.Empty;
-            string 返回代码 = string.Empty;
 
             string[] sz = null;
 
-            string ss = string.Empty;
 
             string str2 = string.Empty;
 
@@ -1623,7 +1615,6 @@ namespace 通用
         }
         private string 处理锁词前的文本(string nr, string 锁词)
         {
-            string rtn = string.Empty;
             if (锁词.Trim() == string.Empty)
             {
                 return nr;
@@ -1711,7 +1702,6 @@ namespace 通用
                 return nr;
             }
 
-            string rtn = string.Empty;
 
 
             string[] rts = fun.分割文本(nr, "\r\n");

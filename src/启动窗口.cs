@@ -192,7 +192,7 @@ namespace 通用
 
 
 
-            srcText = srcText.Replace("\\u003C", "<").Replace(">", ">").Replace("\\n", "\r\n").Replace("\\\"", "\"");
+            srcText = srcText.Replace("\\u003C", "<").Replace("\\n", "\r\n").Replace("\\\"", "\"");
 
             return srcText;
         }
@@ -1108,9 +1108,7 @@ namespace 通用
                 .Replace("&nbsp;", " ")
                 .Replace("&quot;", "\"")
                 .Replace("&#39;", "'")
-                .Replace("&lt;", "<")
                 .Replace("\\u003C", "<")
-                .Replace(">", ">")
                 .Replace("\\n",  "\r\n")
                 .Replace("\\t",  "")
                 .Replace("\\", "");
@@ -1245,8 +1243,8 @@ namespace 通用
 
         public static string 格式化html(string theString)
         {
-            theString = theString.Replace("&gt;", ">").Replace("&lt;", "<").Replace("&nbsp;", " ").Replace("&quot;", "\"").Replace("&#39;", "'").Replace("&lt;", "<").Replace("<br/>", "\n")
-                   .Replace("\\u003C", "<").Replace(">", ">").Replace("\\n", "\r\n").Replace("\\t", "").Replace("\\", "");
+            theString = theString.Replace("&gt;", ">").Replace("&lt;", "<").Replace("&nbsp;", " ").Replace("&quot;", "\"").Replace("&#39;", "'").Replace("<br/>", "\n")
+                   .Replace("\\u003C", "<").Replace("\\n", "\r\n").Replace("\\t", "").Replace("\\", "");
             return theString;
         }
 
